@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using Braletor.Goujianwu.UI.WebBrowser;
+using CefSharp;
+using CefSharp.Wpf;
+using GoujianwuCefSharp.Shared;
+using Xunit;
+
+public class Tests
+{
+	class BaseHandler : IDownloadHandler, IDownloadItemCallback
+	{
+		public List<object> Seen { get; } = new();
+
+		public void OnBeforeDownload(IBrowser browser, DownloadItem downloadItem, IBeforeDownloadCallback callback) => Seen.Add(callback);
+
+		public void OnDownloadUpdated(IBrowser browser, DownloadItem downloadItem, IDownloadItemCallback callback) => Seen.Add(callback);
+	}
+
+	[Fact]
+	public void DownloadHandlerContinuesDownloadsAndHandsOnTheRest()
+	{
+		var baseHandler = new BaseHandler();
+		var handler = new DownloadHandler(baseHandler);
+		var callback = new BeforeDownloadCallback();
+		handler.OnBeforeDownload(null, new DownloadItem(), callback);
+		Assert.Equal(("", true, true), (callback.DownloadPath, callback.ShowDialog, callback.IsDisposed));
+		Assert.Empty(baseHandler.Seen);
+
+		var disposed = new BeforeDownloadCallback();
+		disposed.Dispose();
+		handler.OnBeforeDownload(null, null, null);
+		handler.OnBeforeDownload(null, null, disposed);
+		handler.OnDownloadUpdated(null, null, baseHandler);
+		Assert.Equal(new object[] { null, disposed, baseHandler }, baseHandler.Seen);
+
+		new DownloadHandler(null).OnBeforeDownload(null, null, null);
+		new DownloadHandler(null).OnDownloadUpdated(null, null, null);
+	}
+
+	[Fact]
+	public void RegisterAsyncJavaScriptObjectBindsUnderItsName()
+	{
+		var browser = new ChromiumWebBrowser();
+		var bound = new object();
+		browser.RegisterAsyncJavaScriptObject("app", bound, new CompatibleJavaScriptBindingOptions());
+		Assert.Same(bound, browser.JavascriptObjects["app"].Bound);
+		Assert.True(browser.JavascriptObjects["app"].Options.CamelCaseJavascriptNames);
+
+		((ChromiumWebBrowser)null).RegisterAsyncJavaScriptObject("app", bound, new CompatibleJavaScriptBindingOptions());
+	}
+}
