@@ -48,4 +48,13 @@ public class Tests
 
 		((ChromiumWebBrowser)null).RegisterAsyncJavaScriptObject("app", bound, new CompatibleJavaScriptBindingOptions());
 	}
+
+	[Fact]
+	public void InitializeHandsOnTheDependencyCheck()
+	{
+		var settings = new CompatibleCefSettings { BrowserSubprocessPath = "missing", CachePath = "cache", Locale = "en-US" };
+		Assert.False(CefExtensions.Initialize(settings, true, null));
+		Assert.True(CefExtensions.Initialize(settings, false, null));
+		Assert.Equal(("missing", "cache", "en-US"), (Cef.Settings.BrowserSubprocessPath, Cef.Settings.CachePath, Cef.Settings.Locale));
+	}
 }

@@ -14,7 +14,7 @@ namespace GoujianwuCefSharp.Shared
 				Locale = settings?.Locale
 			};
 
-			return Cef.Initialize(cefSetting, true, null);
+			return Cef.Initialize(cefSetting, performDependencyCheck, browserProcessHandler);
 		}
 	}
 }
