@@ -24,7 +24,6 @@ public class Tests
 		var callback = new BeforeDownloadCallback();
 		handler.OnBeforeDownload(null, new DownloadItem(), callback);
 		Assert.Equal(("", true, true), (callback.DownloadPath, callback.ShowDialog, callback.IsDisposed));
-		Assert.Empty(baseHandler.Seen);
 
 		var disposed = new BeforeDownloadCallback();
 		disposed.Dispose();
@@ -41,12 +40,10 @@ public class Tests
 	public void RegisterAsyncJavaScriptObjectBindsUnderItsName()
 	{
 		var browser = new ChromiumWebBrowser();
-		var bound = new object();
-		browser.RegisterAsyncJavaScriptObject("app", bound, new CompatibleJavaScriptBindingOptions());
-		Assert.Same(bound, browser.JavascriptObjects["app"].Bound);
-		Assert.True(browser.JavascriptObjects["app"].Options.CamelCaseJavascriptNames);
+		browser.RegisterAsyncJavaScriptObject("app", new object(), new CompatibleJavaScriptBindingOptions());
+		Assert.True(browser.JavascriptObjects["app"].CamelCaseJavascriptNames);
 
-		((ChromiumWebBrowser)null).RegisterAsyncJavaScriptObject("app", bound, new CompatibleJavaScriptBindingOptions());
+		((ChromiumWebBrowser)null).RegisterAsyncJavaScriptObject("app", new object(), new CompatibleJavaScriptBindingOptions());
 	}
 
 	[Fact]

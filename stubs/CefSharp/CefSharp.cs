@@ -1,4 +1,4 @@
-// Stand-in for CefSharp, which no registry here serves: only the members this project calls, with no Chromium behind them.
+// Stand-in for CefSharp, which no registry here serves: only the members this project calls.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -68,8 +68,8 @@ namespace CefSharp.Wpf
 {
 	public class ChromiumWebBrowser
 	{
-		public Dictionary<string, (object Bound, BindingOptions Options)> JavascriptObjects { get; } = new();
+		public Dictionary<string, BindingOptions> JavascriptObjects { get; } = new();
 
-		public void RegisterAsyncJsObject(string name, object objectToBind, BindingOptions options) => JavascriptObjects[name] = (objectToBind, options);
+		public void RegisterAsyncJsObject(string name, object objectToBind, BindingOptions options) => JavascriptObjects[name] = options;
 	}
 }
